@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Common.MessageBoxEx;
-using Common.PublicDialogEx;
 using Recharge.Model;
 namespace Recharge
 {

@@ -10,7 +10,6 @@ using Recharge.BLL;
 using Common;
 using Common.MessageBoxEx;
 using NPOI.HSSF.UserModel;
-using Pub;
 namespace Recharge
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using Pub;
 using Common.MessageBoxEx;
 using Recharge.Model;
 using Common;
@@ -46,7 +45,7 @@ namespace Recharge
                 bool flag = false;
                 // The card is written first, and the record is updated only if that write
                 // succeeds.
-                flag = OperateCard.WriteCardgl(_modelPerson.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out _error);
+                flag = Pub.OperateCard.WriteCardgl(_modelPerson.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out _error);
                 if (flag)
                 {
                     if (_bllPerson.Update(_modelPerson))

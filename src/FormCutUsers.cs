@@ -3,9 +3,7 @@ namespace Recharge
     using MessageBoxEx = Common.MessageBoxEx.MessageBoxEx;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using NPOI.SS.UserModel;
     using NPOI.XSSF.UserModel;
-    using Pub;
     using Recharge.BLL;
     using Recharge.Model;
     using Recharge.Tools;
@@ -67,7 +65,7 @@ namespace Recharge
             if (this._selectIndex >= 0)
             {
                 this._model = (Model.m_Person) this.dgvList.Rows[this._selectIndex].Tag;
-                if (!OperateCard.UsbInit(out this._error))
+                if (!Pub.OperateCard.UsbInit(out this._error))
                 {
                     MessageBoxEx.Show("卡认证失败！");
                 }
@@ -86,7 +84,7 @@ namespace Recharge
                     bool flag = false;
                     // The card is written before the database. When the write fails, the person
                     // record is left untouched.
-                    flag = OperateCard.WriteCardgl(this._model.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out this._error);
+                    flag = Pub.OperateCard.WriteCardgl(this._model.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out this._error);
                     if (flag)
                     {
                         if (this._bllPerson.Update(this._model))
@@ -156,7 +154,7 @@ namespace Recharge
             this.dgvList.Rows.Clear();
             foreach (Model.m_Person person in modelList)
             {
-                int index = this.dgvList.Rows.Add(new object[] { person.vc_Code, person.vc_Name, person.vc_TelNumber, person.vc_Memo });
+                int index = this.dgvList.Rows.Add(new object[] { person.vc_Code, person.vc_Name, person.vc_TelNumber, person.vc_CardCode, person.vc_Memo });
                 this.dgvList.Rows[index].Tag = person;
             }
             this.lblCount.Text = "共有" + this.dgvList.Rows.Count + "个人员";

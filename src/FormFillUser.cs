@@ -78,10 +78,10 @@ namespace Recharge
                         Common.MessageBoxEx.MessageBoxEx.Show(strtemp);
                         return;
                     }
-                    // The reply is comma-separated, and field 3 holds the balance. A reply with
-                    // fewer than four fields throws here.
+                    // The reply is comma-separated, and field 2 holds the balance. A reply with
+                    // fewer than three fields throws here.
                     string[] temp = strtemp.Split(',');
-                    l_currentmoney.Text = temp[3];
+                    l_currentmoney.Text = temp[2];
                     _listCard = _bllCard.GetModelList(string.Format("vc_code='{0}'", (_listPerson[0].vc_CardCode ?? "").Replace("'", "''")));
                     if (_listCard != null && _listCard.Count > 0)
                     {

@@ -101,10 +101,10 @@ namespace Recharge
                     else
                     {
                        
-                        // Index 3 of the comma-separated read result is the balance. A result with
-                        // fewer than four fields throws here.
+                        // Index 2 of the comma-separated read result is the balance. A result with
+                        // fewer than three fields throws here.
                         string[] sArray = strtemp.Split(',');
-                        l_currentmoney.Text = sArray[3];
+                        l_currentmoney.Text = sArray[2];
                         this.month = _modelCard.i_Month;
                         // A null card code queries for an empty code instead of throwing.
                         _listCard = _bllCard.GetModelList(string.Format("vc_code='{0}'", (_listPerson[0].vc_CardCode ?? "").Replace("'", "''")));
@@ -165,7 +165,7 @@ namespace Recharge
                 _modelPerson.i_State = 3;
                 _bllPerson.Update(_modelPerson);
                 // Today's date is passed as yyyyMMdd.
-                if (Pub.OperateCard.WriteCardgl("", System.DateTime.Now.ToString("yyyyMMdd"), 5.ToString(), 5, out error))
+                if (Pub.OperateCard.WriteCardgl(_modelPerson.vc_Code, System.DateTime.Now.ToString("yyyyMMdd"), 5.ToString(), 5, out error))
                 {
                         // The zeroing record is stored only after the card write succeeded. If Add
                         // returns 0 or less, the holder stays at state 3 and the card keeps the

@@ -41,7 +41,7 @@ namespace Recharge
         /// <summary>
         /// 业主信息
         /// </summary>
-        private m_Person bllPerson=new m_Person();
+        private BLL.m_Person bllPerson=new BLL.m_Person();
 
         /// <summary>
         /// 构造函数
@@ -160,7 +160,7 @@ namespace Recharge
             //姓名和用户编号
             byte[] sendbytes = new byte[16];
             // Single quotes are doubled to keep the code inside the filter's string literal.
-            List<m_Person> listPerson = bllPerson.GetModelList(string.Format("vc_code='{0}'", perid.Replace("'", "''")));
+            List<Model.m_Person> listPerson = bllPerson.GetModelList(string.Format("vc_code='{0}'", perid.Replace("'", "''")));
             string vc_Name = "";
             if (listPerson.Count> 0)
             {
@@ -721,9 +721,9 @@ namespace Recharge
             }
             else
             {
-                // The whole 26-byte reply, header bytes included, is decoded as default-code-page
-                // text.
-                msg = Encoding.Default.GetString(bytes);
+                // The holder's number sits in bytes 15–16, high byte first, as ReadCardDateAndMoney
+                // decodes it.
+                msg = ((bytes[15] << 8) | bytes[16]).ToString();
                 return true;
             }
         }
