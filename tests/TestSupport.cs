@@ -18,7 +18,7 @@ namespace Recharge.Tests
     /// </summary>
     public class AppFixture
     {
-        public static readonly string Folder = Path.GetDirectoryName(typeof(AppFixture).Assembly.Location);
+        public static readonly string Folder = Path.GetDirectoryName(new Uri(typeof(AppFixture).Assembly.CodeBase).LocalPath);
         public static readonly string CardFile = Path.Combine(Folder, "card.bin");
         private static readonly BlockingCollection<Action> _queue = new BlockingCollection<Action>();
 
@@ -28,8 +28,11 @@ namespace Recharge.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
+            // 程序目录在测试中是测试宿主的目录：数据库和日志改放在测试目录
+            typeof(Pub).GetField("AppFilePathExe").SetValue(null, Folder);
+            typeof(Pub).GetField("AppFileNameAccessPath").SetValue(null, Path.Combine(Folder, "Recharge.dll"));
             Directory.SetCurrentDirectory(Folder);
-            File.Delete(Pub.AppFileNameAccessPath.Replace('\\', Path.DirectorySeparatorChar));
+            File.Delete(Pub.AppFileNameAccessPath);
             Run(() =>
             {
                 Pub.ConfigModel = Com.Config.GetModel();
