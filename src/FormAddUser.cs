@@ -483,20 +483,19 @@ namespace Recharge
 
                 prnDoc.DefaultPageSettings.Margins = margin;
                 PaperSize paperSize = new PaperSize("自定义", textHig * 39, textWidth * 39);
-                // A printer paper named "自定义" replaces the default size only when the installed
-                // printer offers one.
-                foreach (PaperSize ps in prnDoc.PrinterSettings.PaperSizes)
-                {
-                    if (ps.PaperName == "自定义")
-                    {
-                        prnDoc.DefaultPageSettings.PaperSize = ps;
-                    }
-                }
-
                 prnDoc.PrintPage += new PrintPageEventHandler(pd_PrintPage);
                 printView.Document = prnDoc;
                 try
                 {
+                    // A printer paper named "自定义" replaces the default size only when the installed
+                    // printer offers one. With no printer installed this throws, as Print does.
+                    foreach (PaperSize ps in prnDoc.PrinterSettings.PaperSizes)
+                    {
+                        if (ps.PaperName == "自定义")
+                        {
+                            prnDoc.DefaultPageSettings.PaperSize = ps;
+                        }
+                    }
                     // Prints straight to the printer without a preview.
                     prnDoc.Print();
                 }

@@ -32,6 +32,8 @@ namespace Recharge.Tests
             typeof(Pub).GetField("AppFilePathExe").SetValue(null, Folder);
             typeof(Pub).GetField("AppFileNameAccessPath").SetValue(null, Path.Combine(Folder, "Recharge.dll"));
             Directory.SetCurrentDirectory(Folder);
+            // 测试中没有打印机：打印走程序自己的“打印出错”分支
+            Environment.SetEnvironmentVariable("CUPS_SERVER", Path.Combine(Folder, "no-printer"));
             File.Delete(Pub.AppFileNameAccessPath);
             Run(() =>
             {

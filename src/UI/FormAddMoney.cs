@@ -357,19 +357,20 @@ namespace Recharge.UI
                                 Margins mg = new Margins(5, 20, 20, 20);	 //页边距
                                 pd.DefaultPageSettings.Margins = mg;
                                 PaperSize pgSize = new PaperSize("自定义", x * 39, y * 39);
-                                // Uses the printer's own paper size with this name when one
-                                // exists; otherwise the default paper stays.
-                                foreach (PaperSize ps in pd.PrinterSettings.PaperSizes)
-                                {
-                                    if (ps.PaperName == "自定义")
-                                    {
-                                        pd.DefaultPageSettings.PaperSize = ps; //设置纸张
-                                    }
-                                }
                                 pd.PrintPage += pd_PrintPage;//事件，设置要打印的内容
                                 ppd.Document = pd;
                                 try
                                 {
+                                    // Uses the printer's own paper size with this name when one
+                                    // exists; otherwise the default paper stays. With no printer
+                                    // installed this throws, as Print does.
+                                    foreach (PaperSize ps in pd.PrinterSettings.PaperSizes)
+                                    {
+                                        if (ps.PaperName == "自定义")
+                                        {
+                                            pd.DefaultPageSettings.PaperSize = ps; //设置纸张
+                                        }
+                                    }
                                     pd.Print();
                                 }
                                 catch (Exception ex)
