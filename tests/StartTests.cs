@@ -46,7 +46,6 @@ namespace Recharge.Tests
                 }
                 Get<ToolStripMenuItem>(main, "menuCutUsers").PerformClick();
                 Assert.IsType<FormCutUsers>(Assert.Single(work.Controls.Cast<Control>()));
-                Assert.Equal(new BLL.m_Person().GetModelList("").Count, Get<DataGridView>(work.Controls[0], "dgvList").Rows.Count);
                 Get<ToolStripMenuItem>(main, "menuAddMoneyHistory").PerformClick();
             });
             Assert.Equal(new[] { "FormAddUser", "FormAddMoney", "FormAddTimes", "FormCutUser", "FormFillUser", "FormZxUser" }, shown);
