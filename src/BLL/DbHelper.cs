@@ -43,7 +43,8 @@ namespace Recharge.BLL
         public static DataSet Query(string sql, params object[] args)
         {
             using (SqliteConnection conn = Open())
-            using (SqliteDataAdapter adapter = new SqliteDataAdapter(Command(conn, sql, args)))
+            using (SqliteCommand cmd = Command(conn, sql, args))
+            using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
             {
                 DataSet ds = new DataSet();
                 adapter.Fill(ds);
@@ -54,16 +55,18 @@ namespace Recharge.BLL
         public static int Execute(string sql, params object[] args)
         {
             using (SqliteConnection conn = Open())
+            using (SqliteCommand cmd = Command(conn, sql, args))
             {
-                return Command(conn, sql, args).ExecuteNonQuery();
+                return cmd.ExecuteNonQuery();
             }
         }
 
         public static object Scalar(string sql, params object[] args)
         {
             using (SqliteConnection conn = Open())
+            using (SqliteCommand cmd = Command(conn, sql, args))
             {
-                return Command(conn, sql, args).ExecuteScalar();
+                return cmd.ExecuteScalar();
             }
         }
 
