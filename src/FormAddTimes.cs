@@ -80,11 +80,10 @@ namespace Recharge
             {
                 _modelCard = _listCard[0];
             }
-            // The picker only moves forward to the stored stop date. A later date already in the
-            // picker is kept.
+            // The picker is set to the stored stop date, so no date from an earlier card is kept.
             if (_modelPerson.dt_StopTime.HasValue)
             {
-                if (dt_stoptime.Value < _modelPerson.dt_StopTime.Value)
+                if (dt_stoptime.Value != _modelPerson.dt_StopTime.Value)
                 {
                     dt_stoptime.Value = _modelPerson.dt_StopTime.Value;
                 }
@@ -127,7 +126,6 @@ namespace Recharge
                     _modelPerson = _listPerson[0];
                 }
                 _modelPerson.dt_StopTime = dt_stoptime.Value;
-                _bllPerson.Update(_modelPerson);
 
                 _listCard = _bllCard.GetModelList(string.Format("vc_code ='{0}'", l_cardno.Text.Replace("'", "''")));
                 if (_listCard != null && _listCard.Count > 0)
@@ -140,11 +138,12 @@ namespace Recharge
                 _modelCard.i_LastMoney = 0;
                 _modelCard.dt_EditTime = DateTime.Now;
                 _modelCard.EditUserID = Pub.UserId;
-                // The card is written before the database. The subscription row is added only if
-                // the card write succeeds, so a failed Add leaves the card already carrying the
-                // new date.
+                // The card is written before the database. The new stop date and the subscription
+                // row are saved only if the card write succeeds, so a failed Add leaves the card
+                // already carrying the new date.
                 if (Pub.OperateCard.WriteCardgl(l_perid.Text, dt_stoptime.Value.Date.ToString("yyyyMMdd"), Decimal.Zero.ToString(), 1, out error))
                 {
+                    _bllPerson.Update(_modelPerson);
                     if (_bllCard.Add(_modelCard) > 0)
                     {
                         MessageBoxEx.Show("保存数据库成功！");

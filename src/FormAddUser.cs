@@ -104,9 +104,10 @@ namespace Recharge
             {
                 return;
             }
-            if (this.txt_perid.TextLength != 0 && this.txt_name.TextLength != 0 && txt_perid.TextLength != 0 && txt_deposit.TextLength > 0)
+            if (this.txt_perid.TextLength != 0 && this.txt_name.TextLength != 0 && txt_perid.TextLength != 0 && int.TryParse(txt_deposit.Text, out _))
             {
                  #region 设置人员模型
+                _modelPerson = new Model.m_Person();
                 _modelPerson.vc_CardCode = txt_perid.Text;
                 _modelPerson.vc_Address = "";
                 _modelPerson.vc_Code = txt_perid.Text;
@@ -138,10 +139,10 @@ namespace Recharge
 
                 _modelCard.i_Month = _month;
                 _modelCard.EditUserID = Pub.UserId;
-                if (l_oneaddmoney.Text.Length != 0)
+                if (int.TryParse(l_oneaddmoney.Text, out _))
                 {
-                    // The amount is set only when one was entered. Type 2 needs no amount (see the
-                    // check below).
+                    // The amount is set only when a whole number was entered. Type 2 needs no
+                    // amount (see the check below).
                     _modelCard.i_CurrentMoney = int.Parse(l_oneaddmoney.Text);
                 }
                 _modelCard.i_Flag = 0;
@@ -152,7 +153,7 @@ namespace Recharge
                 _modelCard.ShouchiJiID = -1;
                 #endregion
                 // An amount is required unless the card type is 2.
-                if (_month != 2 && l_oneaddmoney.Text == "")
+                if (_month != 2 && !int.TryParse(l_oneaddmoney.Text, out _))
                 {
                     _strtemp += "请选择充值金额！";
                 }
@@ -198,7 +199,7 @@ namespace Recharge
                 {
                     _strtemp += "卡号不能为空！\r\n";
                 }
-                if (txt_deposit.TextLength == 0)
+                if (!int.TryParse(txt_deposit.Text, out _))
                 {
                     _strtemp += "请输入押金金额！\r\n";
                 }
@@ -242,7 +243,7 @@ namespace Recharge
                 if (flag)
                 {
                     // The card record is added before the person record. Both inserts must return
-                    // a positive result to count as success.
+                    // a positive result to count as success; otherwise the one saved is removed.
                     int i = this._bllCard.Add(this._modelCard);
                     int j = this._bllPerson.Add(this._modelPerson);
                     if (j > 0 && i > 0)
@@ -261,6 +262,8 @@ namespace Recharge
                     }
                     else
                     {
+                        if (i > 0) _bllCard.Delete(i);
+                        if (j > 0) _bllPerson.Delete(j);
                         MessageBoxEx.Show("保存数据库失败！");
                     }
                 }
@@ -447,9 +450,10 @@ namespace Recharge
             int height = 0;
             
             int fontsize = 13;
-            e.Graphics.DrawString(list[0], new Font("Arial", fontsize, FontStyle.Regular), Brushes.Black, ((float)(e.MarginBounds.X)), ((float)(e.MarginBounds.Y)));
+            using (Font title = new Font("Arial", fontsize, FontStyle.Regular))
+                e.Graphics.DrawString(list[0], title, Brushes.Black, ((float)(e.MarginBounds.X)), ((float)(e.MarginBounds.Y)));
             int fontsize1 = fontsize - 4;
-            Font font = new Font("Arial", fontsize1, FontStyle.Regular);
+            using (Font font = new Font("Arial", fontsize1, FontStyle.Regular))
             for (int i = 1; i < list.Count; i++)
             {
                 if (i == 1)

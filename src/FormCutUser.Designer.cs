@@ -298,7 +298,7 @@ namespace Recharge
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "FormCutUser";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "开户";
+            this.Text = "挂失";
             this.panelWorkArea.ResumeLayout(false);
             this.panelWorkArea.PerformLayout();
             this.groupPanel1.ResumeLayout(false);

@@ -54,8 +54,8 @@ namespace Recharge
                     }
                     else
                     {
-                        // A failed record update returns without a message, and the card has
-                        // already been written.
+                        // The card has already been written.
+                        MessageBoxEx.Show("保存数据库失败！");
                         return;
                     }
                 }

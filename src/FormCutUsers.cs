@@ -91,6 +91,10 @@ namespace Recharge
                         {
                             MessageBoxEx.Show("挂失成功！");
                         }
+                        else
+                        {
+                            MessageBoxEx.Show("保存数据库失败！");
+                        }
                     }
                     else
                     {

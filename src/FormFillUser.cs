@@ -61,10 +61,10 @@ namespace Recharge
                         _modelPerson = _listPerson[0];
                         l_perid.Text = strtemp;
                         l_deposit.Text = _modelPerson.i_deposit.ToString();
-                        btnFillUser.Enabled = true;
-                        // Throws if the holder has no start time, because Value is read without a
-                        // null check.
-                        l_starttime.Text = _modelPerson.dt_StartTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                        // Enabled again below only once the balance and the card record are read.
+                        btnFillUser.Enabled = false;
+                        // A holder with no start time shows an empty start time.
+                        l_starttime.Text = _modelPerson.dt_StartTime?.ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     else
                     {
@@ -170,12 +170,14 @@ namespace Recharge
       
                 _modelPerson.i_State = 0;
             _modelPerson.vc_Code = txtCardNo.Text;
+            _modelPerson.vc_CardCode = txtCardNo.Text;
               
-                // The record is saved before the card is written, so it stays saved even when the
-                // card write fails.
-                _bllPerson.Add(_modelPerson);
+                // The record is saved before the card is written, because the write takes the
+                // holder's name from it. A failed write removes it again.
+                _modelPerson.ID = _bllPerson.Add(_modelPerson);
          
            
+            _modelCard.vc_Code = txtCardNo.Text;
             _modelCard.i_Month = month;
             _modelCard.i_CurrentMoney = int.Parse(l_currentmoney.Text);
             _modelCard.i_LastMoney = 0;
@@ -186,11 +188,13 @@ namespace Recharge
             // parsed whole number.
             if (Pub.OperateCard.WriteCardgl(txtCardNo.Text.ToString(), _modelPerson.dt_StopTime.Value.ToString("yyyyMMdd"), intdate.ToString(), month, out error))
             {
+                _bllCard.Add(_modelCard);
                 Common.MessageBoxEx.MessageBoxEx.Show("写卡成功！");
             }
 
             else
             {
+                _bllPerson.Delete(_modelPerson.ID);
                 Common.MessageBoxEx.MessageBoxEx.Show("写卡失败！");
                 return;
             }

@@ -84,9 +84,10 @@ namespace Recharge
                         _modelPerson = _listPerson[0];
                         l_perid.Text = strtemp;
                         l_deposit.Text = _modelPerson.i_deposit.ToString();
-                         btnFillUser.Enabled = true;
-                        // .Value throws if the holder has no open date.
-                        l_starttime.Text = _modelPerson.dt_StartTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                        // Enabled again below only once the balance and the card record are read.
+                         btnFillUser.Enabled = false;
+                        // A holder with no open date shows an empty open date.
+                        l_starttime.Text = _modelPerson.dt_StartTime?.ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     else
                     {
@@ -168,8 +169,8 @@ namespace Recharge
                 if (Pub.OperateCard.WriteCardgl(_modelPerson.vc_Code, System.DateTime.Now.ToString("yyyyMMdd"), 5.ToString(), 5, out error))
                 {
                         // The zeroing record is stored only after the card write succeeded. If Add
-                        // returns 0 or less, the holder stays at state 3 and the card keeps the
-                        // cancel entry.
+                        // returns 0 or less, the holder is set back to state 0, as after a failed
+                        // write, and the card keeps the cancel entry.
                         if (_bllCard.Add( _modelCard) > 0)
                         {
                             MessageBoxEx.Show(string.Format("用户【{0}】注销成功", _modelPerson.vc_Name));
@@ -177,6 +178,8 @@ namespace Recharge
                         else
                         {
                             MessageBoxEx.Show(string.Format("用户【{0}】注销失败", _modelPerson.vc_Name));
+                            _modelPerson.i_State = 0;
+                            _bllPerson.Update(_modelPerson);
                             return;
                         }
                 }

@@ -311,6 +311,7 @@ namespace Recharge
             datebytes = Pub.MachineJp.WaitReceive(3);
             if (datebytes.Count() != 26)
             {
+                SendData(3, 1, new byte[1]);
                 datebytes = Pub.MachineJp.WaitReceive(3);
                 if (datebytes.Count() != 26)
                 {
@@ -340,11 +341,11 @@ namespace Recharge
             byte[] bTime = new byte[3];
             for (int i = 0; i < 3; i++)
             {
-                bTime[i] = datebytes[8 + i];
+                bTime[i] = datebytes[9 + i];
             }
             string MonthTime = Encoding.Default.GetString(bTime);
-            // Each date byte is printed as two hex digits, so 0x25 shows as "25".
-            MonthTime = "20" + bTime[0].ToString("x2") + "-" + bTime[1].ToString("x2") + "-" + bTime[2].ToString("x2");
+            // Each date byte holds a decimal value, as WriteCardgl writes it, so 25 shows as "25".
+            MonthTime = "20" + bTime[0].ToString("d2") + "-" + bTime[1].ToString("d2") + "-" + bTime[2].ToString("d2");
             msg = id + "," + strPersonId + "," + mstrcardpsw + "," + cardType.ToString() + "," + MonthTime;
             return true;
         }

@@ -62,6 +62,8 @@ namespace Recharge
                     }
                 }               
             }
+            // Keeps the mutex alive, and the instance check in force, until the program ends.
+            GC.KeepAlive(m);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 using static Recharge.Tests.AppFixture;
 
@@ -41,7 +42,7 @@ namespace Recharge.Tests
                 string msg;
                 Assert.True(Pub.OperateCard.WriteCardgl("301", "20271231", "40", 1, out msg), msg);
                 string[] fields = Read().Split(',');
-                Assert.Equal(new[] { "301", "40", "1" }, new[] { fields[1], fields[2], fields[3] });
+                Assert.Equal(new[] { "301", "40", "1", "2027-12-31" }, fields.Skip(1));
             });
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Recharge.UI;
 using Xunit;
@@ -19,9 +20,9 @@ namespace Recharge.Tests
         private readonly BLL.m_Card _bllCard = new BLL.m_Card();
 
         /// <summary>
-        /// 在空白卡上开户，充值 money 元，不打印；返回用户编号
+        /// 在空白卡上开户，充值 money 元（setup 可再改界面），不打印；返回用户编号
         /// </summary>
-        private static string OpenAccount(string name, string money, string idCard)
+        private static string OpenAccount(string name, string money, string idCard, Action<FormAddUser> setup = null)
         {
             BlankCard();
             string code = null;
@@ -33,6 +34,7 @@ namespace Recharge.Tests
                 Get<TextBox>(form, "txt_deposit").Text = "20";
                 Get<TextBox>(form, "txt_identitycard").Text = idCard;
                 Get<TextBox>(form, "l_oneaddmoney").Text = money;
+                setup?.Invoke(form);
                 Click(form, "btn_startuser_Click");
                 Assert.Equal((int.Parse(code) + 1).ToString(), Get<TextBox>(form, "txt_perid").Text);
             }, DialogResult.OK, DialogResult.Cancel);
@@ -69,8 +71,13 @@ namespace Recharge.Tests
                 FormAddUser form = new FormAddUser();
                 Get<TextBox>(form, "txt_deposit").Text = "20";
                 Click(form, "btn_startuser_Click");
+                // 输入法打出的全角数字
+                Get<TextBox>(form, "txt_name").Text = "全角";
+                Get<TextBox>(form, "txt_deposit").Text = "２０";
+                Click(form, "btn_startuser_Click");
             });
-            Assert.Contains("用户名不能为空！", Assert.Single(shown));
+            Assert.Contains("用户名不能为空！", shown[0]);
+            Assert.Contains("请输入押金金额！", shown[1]);
         }
 
         [Fact]
@@ -108,15 +115,18 @@ namespace Recharge.Tests
                 form = new FormAddMoney();
                 Click(form, "btn_read_Click");
                 Click(form, "btn_add_Click");
+                Get<TextBox>(form, "l_oneaddmoney").Text = "５０";
+                Click(form, "btn_add_Click");
                 Click(form, "btn_fifty_Click");
                 Click(form, "btn_add_Click");
-            }, DialogResult.OK, DialogResult.OK, DialogResult.Cancel);
-            Assert.Equal("提示:请选择充值金额！", shown[0]);
+            }, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Cancel);
+            Assert.Equal(new[] { "提示:请选择充值金额！", "提示:请选择充值金额！" }, shown.Take(2));
             Assert.Equal("100", Get<Label>(form, "l_currentmoney").Text);
             Assert.Equal("100", ReadCard()[2]);
             System.Data.DataRow row = _bllCard.GetHistoryList(code).Tables[0].Rows[0];
             Assert.Equal(100, Convert.ToDouble(row["i_LastMoney"]) + Convert.ToDouble(row["i_CurrentMoney"]));
 
+            DateTime? stop = Person(code).dt_StopTime;
             shown = Do(() =>
             {
                 Get<TextBox>(form, "l_oneaddmoney").Text = "30";
@@ -125,6 +135,42 @@ namespace Recharge.Tests
             Assert.Equal("提示:保存数据库成功！", shown.Single());
             Assert.Equal("70", ReadCard()[2]);
             Assert.Equal(-30, _bllCard.GetModelList("vc_code='" + code + "'").Last().i_CurrentMoney);
+            Assert.Equal(stop, Person(code).dt_StopTime);
+        }
+
+        [Fact]
+        public void AddMoney_StopDateFollowsEachCard_KeptWhenRefusedOrNotWritten()
+        {
+            OpenAccount("三个月", "10", "ID-LATER");
+            byte[] later = File.ReadAllBytes(CardFile);
+            string code = OpenAccount("包月卡", "", "ID-MONTH", form =>
+            {
+                Get<ComboBox>(form, "cb_month").SelectedItem = "包月";
+                Click(form, "btn_ten_Click");
+            });
+            byte[] monthly = File.ReadAllBytes(CardFile);
+            DateTime stop = Person(code).dt_StopTime.Value;
+            DateTimePicker picker = null;
+            var shown = Do(() =>
+            {
+                FormAddMoney form = new FormAddMoney();
+                picker = Get<DateTimePicker>(form, "dt_stoptime");
+                File.WriteAllBytes(CardFile, later);
+                Click(form, "btn_read_Click");
+                File.WriteAllBytes(CardFile, monthly);
+                Click(form, "btn_read_Click");
+                Assert.Equal(stop, picker.Value);
+                // 包月 40 次，充正 3 个月 120 次
+                Click(form, "btn_fifty_Click");
+                Click(form, "btn_cut_Click");
+                Assert.Equal(stop, picker.Value);
+                picker.Value = stop.AddYears(1);
+                File.Delete(CardFile);
+                Click(form, "btn_add_Click");
+                File.WriteAllBytes(CardFile, monthly);
+            });
+            Assert.Equal(new[] { "提示:充正金额有误！", "提示:写卡失败！" }, new[] { shown[0], shown.Last() });
+            Assert.Equal(stop, Person(code).dt_StopTime);
         }
 
         [Fact]
@@ -143,6 +189,17 @@ namespace Recharge.Tests
             Assert.Equal("提示:保存数据库成功！", shown.Last());
             Assert.Equal(stop, Person(code).dt_StopTime.Value.Date);
             Assert.Equal(2, _bllCard.GetModelList("vc_code='" + code + "'").Count);
+
+            shown = Do(() =>
+            {
+                FormAddTimes form = new FormAddTimes();
+                Click(form, "btn_read_Click");
+                Get<DateTimePicker>(form, "dt_stoptime").Value = stop.AddYears(1);
+                File.Delete(CardFile);
+                Click(form, "btn_add_Click");
+            });
+            Assert.Equal("提示:写卡失败！", shown.Last());
+            Assert.Equal(stop, Person(code).dt_StopTime.Value.Date);
         }
 
         [Fact]
@@ -189,11 +246,41 @@ namespace Recharge.Tests
                 Click(form, "btn_read_Click");
                 Assert.Equal("50", Get<Label>(form, "l_currentmoney").Text);
                 Get<TextBox>(form, "txtCardNo").Text = newCode;
+                byte[] card = File.ReadAllBytes(CardFile);
+                File.Delete(CardFile);
+                Click(form, "btn_add_Click");
+                Assert.False(_bllPerson.Exists(newCode));
+                File.WriteAllBytes(CardFile, card);
                 Click(form, "btn_add_Click");
             });
-            Assert.Equal("提示:写卡成功！", shown.Last());
+            Assert.Equal(new[] { "提示:写卡失败！", "提示:写卡成功！" }, new[] { shown[1], shown.Last() });
             Assert.Equal("补卡", Person(newCode).vc_Name);
+            Assert.Equal(newCode, Person(newCode).vc_CardCode);
+            Assert.Equal(50, _bllCard.GetModelList("vc_code='" + newCode + "'").Single().i_CurrentMoney);
             Assert.Equal(new[] { newCode, "50" }, ReadCard().Skip(1).Take(2));
+        }
+
+        [Fact]
+        public void FillUserAndZxUser_HolderWithoutCardRecordOrOpenDate_ButtonStaysOff()
+        {
+            string code = (_bllPerson.GetMaxPersonId() + 1).ToString();
+            _bllPerson.Add(new Model.m_Person { vc_Code = code, vc_CardCode = code, vc_Name = "无卡" });
+            BlankCard();
+            string msg;
+            Run(() => Assert.True(Pub.OperateCard.WriteCardgl(code, "20271231", "50", 0, out msg), msg));
+            ButtonX fill = null, close = null;
+            var shown = Do(() =>
+            {
+                FormFillUser fillForm = new FormFillUser();
+                Click(fillForm, "btn_read_Click");
+                fill = Get<ButtonX>(fillForm, "btnFillUser");
+                FormZxUser zxForm = new FormZxUser();
+                Click(zxForm, "btn_read_Click");
+                close = Get<ButtonX>(zxForm, "btnFillUser");
+            });
+            Assert.Equal(new[] { "提示:未查询到对应的卡信息！", "提示:未查询到对应的卡信息！" }, shown);
+            Assert.False(fill.Enabled);
+            Assert.False(close.Enabled);
         }
 
         [Fact]

@@ -29,6 +29,14 @@ namespace Recharge.BLL
         }
 
         /// <summary>
+        /// 按 ID 删除一条数据
+        /// </summary>
+        public bool Delete(int ID)
+        {
+            return DbHelper.Execute("DELETE FROM m_Card WHERE ID=@p0", ID) > 0;
+        }
+
+        /// <summary>
         /// 获得数据列表，按记录先后排列
         /// </summary>
         public List<Model.m_Card> GetModelList(string strWhere)

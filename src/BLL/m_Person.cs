@@ -45,6 +45,14 @@ namespace Recharge.BLL
         }
 
         /// <summary>
+        /// 按 ID 删除一条数据
+        /// </summary>
+        public bool Delete(int ID)
+        {
+            return DbHelper.Execute("DELETE FROM m_Person WHERE ID=@p0", ID) > 0;
+        }
+
+        /// <summary>
         /// 获得数据列表
         /// </summary>
         public List<Model.m_Person> GetModelList(string strWhere)

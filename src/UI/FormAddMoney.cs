@@ -232,9 +232,9 @@ namespace Recharge.UI
                         btn_hundred.Text = "6个月";
                         l_oneaddmoney.ReadOnly = true;
                     }
-                    // The picker only moves forward to the stored stop date; an earlier stored
-                    // date never pulls it back.
-                    if (_modelPerson.dt_StopTime != null && dt_stoptime.Value < _modelPerson.dt_StopTime)
+                    // The picker is set to the stored stop date, so no date from an earlier card
+                    // is kept.
+                    if (_modelPerson.dt_StopTime != null && dt_stoptime.Value != _modelPerson.dt_StopTime)
                     {
                         dt_stoptime.Value = (DateTime)_modelPerson.dt_StopTime;
                     }
@@ -269,7 +269,7 @@ namespace Recharge.UI
         /// </summary>
         private void btn_add_Click(object sender, EventArgs e)
         {
-            if (l_oneaddmoney.Text == "")
+            if (!float.TryParse(l_oneaddmoney.Text, out _))
             {
                 Common.MessageBoxEx.MessageBoxEx.Show("请选择充值金额！");
             }
@@ -323,7 +323,6 @@ namespace Recharge.UI
                     _modelPerson = _listPerson[0];
                 }
                 _modelPerson.dt_StopTime = dt_stoptime.Value;
-                _bllPerson.Update(_modelPerson);
                 _listCard = _bllCard.GetModelList(string.Format("vc_code ='{0}'", l_cardno.Text.Replace("'", "''")));
                 if (_listCard != null && _listCard.Count > 0)
                 {
@@ -338,8 +337,9 @@ namespace Recharge.UI
                 _modelCard.dt_EditTime = DateTime.Now;
                 _modelCard.EditUserID = Pub.UserId;
                 _modelCard.ShouchiJiID = -1;
-                if (Pub.OperateCard.WriteCardgl(l_perid.Text, dt_stoptime.Value.ToString("yyyyMMdd"), countmoney.ToString(), _iMonth, out _error))
+                if (Pub.OperateCard.WriteCardgl(l_perid.Text, dt_stoptime.Value.ToString("yyyyMMdd"), countmoney.ToString(System.Globalization.CultureInfo.InvariantCulture), _iMonth, out _error))
                 {
+                    _bllPerson.Update(_modelPerson);
                     int result = _bllCard.Add(_modelCard);
                     if (result > 0)
                     {
@@ -449,10 +449,11 @@ namespace Recharge.UI
             int stardH = 0; int itemSize = 13;//标题字体大小
 
 
-            e.Graphics.DrawString(list[0], new System.Drawing.Font("Arial", itemSize, System.Drawing.FontStyle.Regular), Brushes.Black, e.MarginBounds.X, e.MarginBounds.Y);
+            using (Font title = new System.Drawing.Font("Arial", itemSize, System.Drawing.FontStyle.Regular))
+                e.Graphics.DrawString(list[0], title, Brushes.Black, e.MarginBounds.X, e.MarginBounds.Y);
 
             int size = itemSize - 4;
-            Font F = new System.Drawing.Font("Arial", size, System.Drawing.FontStyle.Regular);
+            using (Font F = new System.Drawing.Font("Arial", size, System.Drawing.FontStyle.Regular))
             for (int i = 1; i < list.Count; i++)
             {
                 if (i == 1)
@@ -475,7 +476,7 @@ namespace Recharge.UI
         private void btn_cut_Click(object sender, EventArgs e)
         {
             btn_read_Click(null, null);
-            if (l_oneaddmoney.Text == "")
+            if (!float.TryParse(l_oneaddmoney.Text, out _))
             {
                 Common.MessageBoxEx.MessageBoxEx.Show("请选择充正金额！");
             }
@@ -487,10 +488,10 @@ namespace Recharge.UI
             else
             {
                 float countmoney = 0;
+                DateTime stoptime = dt_stoptime.Value;
                 if (_iMonth == 0)
                 {
                     countmoney = float.Parse(l_currentmoney.Text) - float.Parse(l_oneaddmoney.Text);
-                    dt_stoptime.Value = dt_stoptime.Value.AddYears(1);
                 }
                 else
                 {
@@ -500,10 +501,11 @@ namespace Recharge.UI
                     dt_stoptime.Value = dt_stoptime.Value.AddMonths(0 - _iAddMonth);
                 }
                 // A result below zero stops before anything is written to the person, the card
-                // record or the card.
+                // record or the card, and puts the stop date back.
                 if (countmoney < 0)
                 {
                     Common.MessageBoxEx.MessageBoxEx.Show("充正金额有误！");
+                    dt_stoptime.Value = stoptime;
                 }
                 else
                 {
@@ -514,7 +516,6 @@ namespace Recharge.UI
 
                     }
                     _modelPerson.dt_StopTime = dt_stoptime.Value;
-                    _bllPerson.Update(_modelPerson);
                     _listCard = _bllCard.GetModelList(string.Format("vc_code ='{0}'", l_cardno.Text.Replace("'", "''")));
                     if (_listCard != null && _listCard.Count > 0)
                     {
@@ -532,6 +533,7 @@ namespace Recharge.UI
                     // whatever the machine's regional settings.
                     if (Pub.OperateCard.WriteCardgl(l_perid.Text, dt_stoptime.Value.ToString("yyyyMMdd"), countmoney.ToString(System.Globalization.CultureInfo.InvariantCulture), _iMonth,out _error))
                     {
+                        _bllPerson.Update(_modelPerson);
                         int result = _bllCard.Add(_modelCard);
                         if (result > 0)
                         {
