@@ -83,10 +83,7 @@ namespace Recharge
             // The picker is set to the stored stop date, so no date from an earlier card is kept.
             if (_modelPerson.dt_StopTime.HasValue)
             {
-                if (dt_stoptime.Value != _modelPerson.dt_StopTime.Value)
-                {
-                    dt_stoptime.Value = _modelPerson.dt_StopTime.Value;
-                }
+                dt_stoptime.Value = _modelPerson.dt_StopTime.Value;
             }
             // An expired date is reset to now, so the new expiry is picked from today.
             if (DateTime.Now > dt_stoptime.Value)

@@ -234,7 +234,7 @@ namespace Recharge.UI
                     }
                     // The picker is set to the stored stop date, so no date from an earlier card
                     // is kept.
-                    if (_modelPerson.dt_StopTime != null && dt_stoptime.Value != _modelPerson.dt_StopTime)
+                    if (_modelPerson.dt_StopTime != null)
                     {
                         dt_stoptime.Value = (DateTime)_modelPerson.dt_StopTime;
                     }
