@@ -179,19 +179,14 @@ namespace Recharge
             sendbytes[8] = BitConverter.GetBytes(iperid)[1];
             sendbytes[9] = BitConverter.GetBytes(iperid)[0];
             //金额
-            byte[] moneybytes = new byte[6];
             // The amount is stored in cents as a 4-byte little-endian int in bytes 10–13. Example:
             // "50" gives 5000 = 0x88, 0x13, 0, 0. Amounts above 21474836 wrap, because the
             // multiply is unchecked.
-            moneybytes = BitConverter.GetBytes(int.Parse(money) * 100);
+            byte[] moneybytes = BitConverter.GetBytes(int.Parse(money) * 100);
             for (int i = 0; i < moneybytes.Count(); i++)
             {
                 sendbytes[10 + i] = moneybytes[i];
             }
-            byte[] readmoneybytes = new byte[16];
-            byte[] overtimebytes = new byte[16];
-            byte[] numbytes = new byte[8];
-            overtimebytes = Encoding.Default.GetBytes(perid);
             SendData(4, 0, sendbytes);
             //效验
             List<byte> bytes = new List<byte>();
@@ -262,18 +257,9 @@ namespace Recharge
         /// <returns></returns>
         public bool ReadCardDateAndMoney(out string msg)
         {
-            List<byte> bytes = new List<byte>();
-            string cardpsw = "";
-            byte[] monybytes = new byte[16];
-            byte[] datebytes = new byte[16];
-
-            string year = "20";
-            string year1 = "20";
-            byte[] card = new byte[9];
-
             //读取金额   
             SendData(3, 0, new byte[1]);
-            monybytes = Pub.MachineJp.WaitReceive(3);
+            byte[] monybytes = Pub.MachineJp.WaitReceive(3);
             // A good read reply is 26 bytes. The card number is bytes 7–14, the user number bytes
             // 15–16 (high byte first, mirroring the write) and the balance starts at byte 17.
             if (monybytes.Count() != 26)
@@ -305,10 +291,10 @@ namespace Recharge
                 // Only the first four of these six bytes feed ToInt32 below.
                 moneybytes[i] = monybytes[17 + i];
             }
-            string mstrcardpsw = "";
+            string strMoney = "";
             //读取时间
             SendData(3, 1, new byte[1]);
-            datebytes = Pub.MachineJp.WaitReceive(3);
+            byte[] datebytes = Pub.MachineJp.WaitReceive(3);
             if (datebytes.Count() != 26)
             {
                 SendData(3, 1, new byte[1]);
@@ -329,12 +315,12 @@ namespace Recharge
             // cents gives "50".
             if (BitConverter.ToInt32(byMoneyBytes, 0) == 0)
             {
-                mstrcardpsw = (BitConverter.ToInt32(moneybytes, 0) / 100).ToString();
+                strMoney = (BitConverter.ToInt32(moneybytes, 0) / 100).ToString();
                 cardType = 0;
             }
             else
             {
-                mstrcardpsw = BitConverter.ToInt32(byMoneyBytes, 0).ToString();
+                strMoney = BitConverter.ToInt32(byMoneyBytes, 0).ToString();
                 cardType = 1;
             }
 
@@ -343,10 +329,9 @@ namespace Recharge
             {
                 bTime[i] = datebytes[9 + i];
             }
-            string MonthTime = Encoding.Default.GetString(bTime);
             // Each date byte holds a decimal value, as WriteCardgl writes it, so 25 shows as "25".
-            MonthTime = "20" + bTime[0].ToString("d2") + "-" + bTime[1].ToString("d2") + "-" + bTime[2].ToString("d2");
-            msg = id + "," + strPersonId + "," + mstrcardpsw + "," + cardType.ToString() + "," + MonthTime;
+            string MonthTime = "20" + bTime[0].ToString("d2") + "-" + bTime[1].ToString("d2") + "-" + bTime[2].ToString("d2");
+            msg = id + "," + strPersonId + "," + strMoney + "," + cardType.ToString() + "," + MonthTime;
             return true;
         }
 
@@ -358,7 +343,7 @@ namespace Recharge
         {
             SendData(1, 0, new byte[1]);
             // A 7-byte reply counts as success.
-            return Pub.MachineJp.WaitReceive(0x01).Count() == 7 ? true : false;
+            return Pub.MachineJp.WaitReceive(0x01).Count() == 7;
         }
 
         /// <summary>
@@ -396,7 +381,7 @@ namespace Recharge
             // Command 5 targets block Sector * 4 + 3 with six 0xFF bytes and the card password
             // digits. The payload passed in is ignored.
             SendData(5, 0, new byte[1]);
-            return Pub.MachineJp.WaitReceive(0x05).Count() == 10 ? true : false;
+            return Pub.MachineJp.WaitReceive(0x05).Count() == 10;
         }
 
         /// <summary>
@@ -417,12 +402,11 @@ namespace Recharge
         /// <param name="iEquNumber">设备编号</param>
         public bool WriteEquNum(int iEquNumber)
         {
-            byte[] CommadbyteNub = new byte[4];
             // Only the low 16 bits are sent, high byte first. Example: 300 gives 0x01, 0x2C.
-            CommadbyteNub = BitConverter.GetBytes(iEquNumber);
+            byte[] numberbytes = BitConverter.GetBytes(iEquNumber);
             List<byte> byteData = new List<byte> { };
-            byteData.Add(CommadbyteNub[1]);
-            byteData.Add(CommadbyteNub[0]);
+            byteData.Add(numberbytes[1]);
+            byteData.Add(numberbytes[0]);
             SendData(0x28, 0, byteData.ToArray());
             List<byte> lsReceiveData = new List<byte>(Pub.MachineJp.WaitReceive(0x28));
 
@@ -448,11 +432,10 @@ namespace Recharge
         /// </summary> 
         public bool WriteAddMoneyPassword(int iPassWord)
         {
-            byte[] CommadbyteNub = new byte[4];
-            CommadbyteNub = BitConverter.GetBytes(iPassWord);
+            byte[] numberbytes = BitConverter.GetBytes(iPassWord);
             // All four bytes are sent little-endian, unlike the two-byte big-endian equipment
             // number.
-            List<byte> byteData = new List<byte> { CommadbyteNub[0], CommadbyteNub[1], CommadbyteNub[2], CommadbyteNub[3] };
+            List<byte> byteData = new List<byte> { numberbytes[0], numberbytes[1], numberbytes[2], numberbytes[3] };
             SendData(0x21, 0, byteData.ToArray());
             List<byte> lsReceiveData = new List<byte>(Pub.MachineJp.WaitReceive(0x21));
 
@@ -476,10 +459,9 @@ namespace Recharge
         /// </summary>
         public bool WriteConsumerblock()
         {
-            byte[] CommadbyteNub = new byte[4];
             // Only the low byte is sent: Sector 7 gives block 28. Sectors above 63 wrap.
-            CommadbyteNub = BitConverter.GetBytes(Sector * 4);
-            List<byte> byteData = new List<byte> { CommadbyteNub[0] };
+            byte[] numberbytes = BitConverter.GetBytes(Sector * 4);
+            List<byte> byteData = new List<byte> { numberbytes[0] };
             SendData(0x23, 0, byteData.ToArray());
             List<byte> lsReceiveData = new List<byte>(Pub.MachineJp.WaitReceive(0x23));
 
@@ -501,22 +483,22 @@ namespace Recharge
         /// <summary>
         /// 写消费机配置
         /// </summary>
-        /// <param name="iSecor">消费段</param>
+        /// <param name="iSector">消费段</param>
         /// <param name="iPassword">消费密码</param>
-        public bool WriteXiaofeijiConfig(int iSecor, int iPassword)
+        public bool WriteXiaofeijiConfig(int iSector, int iPassword)
         {
             string strErrormsg = "";
             //第8块 时间、消费段  
             byte[] bytes = new byte[16];
             // Clock values are stored as decimal numbers (two-digit year), not BCD. Byte 14 holds
-            // the low byte of iSecor * 4.
+            // the low byte of iSector * 4.
             bytes[8] = Convert.ToByte(DateTime.Now.ToString("yy"));
             bytes[9] = Convert.ToByte(DateTime.Now.ToString("MM"));
             bytes[10] = Convert.ToByte(DateTime.Now.ToString("dd"));
             bytes[11] = Convert.ToByte(DateTime.Now.ToString("HH"));
             bytes[12] = Convert.ToByte(DateTime.Now.ToString("mm"));
             bytes[13] = Convert.ToByte(DateTime.Now.ToString("ss"));
-            bytes[14] = BitConverter.GetBytes(iSecor * 4)[0];
+            bytes[14] = BitConverter.GetBytes(iSector * 4)[0];
             // Blocks 8 and 9 are addressed absolutely with the fixed byte set (see SendData), not
             // inside the card sector.
             SendData(0x04, 8, bytes);
@@ -605,18 +587,18 @@ namespace Recharge
             }
             // Frame layout: 0x55, command, optional block and six key bytes, payload, then 0xEB
             // 0x55.
-            List<byte> bytes11 = new List<byte> { 0x55, bSendType };
+            List<byte> framebytes = new List<byte> { 0x55, bSendType };
             byte[] bytesf = { 0xff, 0xff, 0xff, 0xff, 0xff, 0xff };
-            byte[] bytesd7 = { 0x03, 0x01, 0x03, 0x00, 0x03, 0x01 };
-            byte[] bytesd6 = { 0x03, 0x01, 0x03, 0x00, 0x03, 0x01 };
+            byte[] fixedbytes = { 0x03, 0x01, 0x03, 0x00, 0x03, 0x01 };
+            byte[] passwordbytes = { 0x03, 0x01, 0x03, 0x00, 0x03, 0x01 };
             // These are parsed for every command, so Pub.StrCardPassWord must hold six digits even
             // for commands that never send them.
-            bytesd6[0] = byte.Parse(Pub.StrCardPassWord.Substring(0, 1));
-            bytesd6[1] = byte.Parse(Pub.StrCardPassWord.Substring(1, 1));
-            bytesd6[2] = byte.Parse(Pub.StrCardPassWord.Substring(2, 1));
-            bytesd6[3] = byte.Parse(Pub.StrCardPassWord.Substring(3, 1));
-            bytesd6[4] = byte.Parse(Pub.StrCardPassWord.Substring(4, 1));
-            bytesd6[5] = byte.Parse(Pub.StrCardPassWord.Substring(5, 1));
+            passwordbytes[0] = byte.Parse(Pub.StrCardPassWord.Substring(0, 1));
+            passwordbytes[1] = byte.Parse(Pub.StrCardPassWord.Substring(1, 1));
+            passwordbytes[2] = byte.Parse(Pub.StrCardPassWord.Substring(2, 1));
+            passwordbytes[3] = byte.Parse(Pub.StrCardPassWord.Substring(3, 1));
+            passwordbytes[4] = byte.Parse(Pub.StrCardPassWord.Substring(4, 1));
+            passwordbytes[5] = byte.Parse(Pub.StrCardPassWord.Substring(5, 1));
             switch (bSendType)
             {
                 case 0x01:
@@ -626,8 +608,8 @@ namespace Recharge
                 case 0x03:
                     {
                         // A read ignores the payload. Example: Sector 7, iSector 1 gives block 29.
-                        bytes11.Add(BitConverter.GetBytes(Sector * 4 + iSector)[0]);
-                        bytes11.AddRange(bytesd6);
+                        framebytes.Add(BitConverter.GetBytes(Sector * 4 + iSector)[0]);
+                        framebytes.AddRange(passwordbytes);
                     }
                     break;
                 case 0x04:
@@ -637,15 +619,15 @@ namespace Recharge
                         {
                             // This reduces to iSector itself, i.e. absolute block 8 or 9
                             // regardless of Sector.
-                            bytes11.Add(BitConverter.GetBytes(8 + (iSector - 8))[0]);
-                            bytes11.AddRange(bytesd7);
+                            framebytes.Add(BitConverter.GetBytes(8 + (iSector - 8))[0]);
+                            framebytes.AddRange(fixedbytes);
                         }
                         else
                         {
-                            bytes11.Add(BitConverter.GetBytes(Sector * 4 + iSector)[0]);
-                            bytes11.AddRange(bytesd6);
+                            framebytes.Add(BitConverter.GetBytes(Sector * 4 + iSector)[0]);
+                            framebytes.AddRange(passwordbytes);
                         }
-                        bytes11.AddRange(bytes);
+                        framebytes.AddRange(bytes);
                         break;
                     }
                 case 0x05:
@@ -653,15 +635,15 @@ namespace Recharge
 
                         if (iSector == 11)
                         {
-                            bytes11.Add(BitConverter.GetBytes(11)[0]);
-                            bytes11.AddRange(bytesf);
-                            bytes11.AddRange(bytesd7);
+                            framebytes.Add(BitConverter.GetBytes(11)[0]);
+                            framebytes.AddRange(bytesf);
+                            framebytes.AddRange(fixedbytes);
                         }
                         else
                         {
-                            bytes11.Add(BitConverter.GetBytes(Sector * 4 + 3)[0]);
-                            bytes11.AddRange(bytesf);
-                            bytes11.AddRange(bytesd6);
+                            framebytes.Add(BitConverter.GetBytes(Sector * 4 + 3)[0]);
+                            framebytes.AddRange(bytesf);
+                            framebytes.AddRange(passwordbytes);
                         }
 
                         break;
@@ -680,30 +662,24 @@ namespace Recharge
                     break;
                 // These commands send the payload with no block or key bytes.
                 case 0x27:
-                    bytes11.AddRange(bytes);
+                    framebytes.AddRange(bytes);
                     break;
                 case 0x28:
-                    bytes11.AddRange(bytes);
+                    framebytes.AddRange(bytes);
                     break;
                 case 0x21:
-                    bytes11.AddRange(bytes);
+                    framebytes.AddRange(bytes);
                     break;
                 case 0x22:
-                    bytes11.AddRange(bytes);
+                    framebytes.AddRange(bytes);
                     break;
                 case 0x23:
-                    bytes11.AddRange(bytes);
+                    framebytes.AddRange(bytes);
                     break;
             }
-            bytes11.AddRange(new byte[] { 0xeb, 0x55 });
-            StringBuilder ss1 = new StringBuilder();
-            foreach (byte item in bytes11)
-            {
-                ss1.Append(item);
-                ss1.Append(",");
-            }
+            framebytes.AddRange(new byte[] { 0xeb, 0x55 });
             System.Threading.Thread.Sleep(2);
-            Pub.MachineJp.WritePort(bytes11.ToArray());
+            Pub.MachineJp.WritePort(framebytes.ToArray());
         }
 
         /// <summary>
@@ -730,7 +706,7 @@ namespace Recharge
         }
 
         /// <summary>
-        /// 读取收尘机设备编号
+        /// 读取手持机设备编号
         /// </summary>
         /// <returns></returns>
         public int GetShouChiJiEquNumber()
@@ -755,7 +731,7 @@ namespace Recharge
         }
 
         /// <summary>
-        /// 从收尘机里读取数据
+        /// 从手持机里读取数据
         /// </summary>
         public List<byte> GetShouChiJiData()
         {
@@ -779,19 +755,19 @@ namespace Recharge
         }
 
         /// <summary>
-        /// 设置收尘机日期时间
+        /// 设置手持机日期时间
         /// </summary>
         public void SetShouchijiDateTime()
         {
             // Each field is sent as its decimal value, with a two-digit year. The reply is awaited
             // but not checked.
             List<byte> bytes = new List<byte> { 
-            Convert.ToByte(Convert.ToInt32(DateTime.Now.ToString("yy"))), 
-            Convert.ToByte(Convert.ToInt32(DateTime.Now.ToString("MM"))), 
-            Convert.ToByte(Convert.ToInt32(DateTime.Now.ToString("dd"))), 
-            Convert.ToByte(Convert.ToInt32(DateTime.Now.ToString("HH"))), 
-            Convert.ToByte(Convert.ToInt32(DateTime.Now.ToString("mm"))), 
-            Convert.ToByte(Convert.ToInt32(DateTime.Now.ToString("ss"))) };
+            Convert.ToByte(DateTime.Now.ToString("yy")), 
+            Convert.ToByte(DateTime.Now.ToString("MM")), 
+            Convert.ToByte(DateTime.Now.ToString("dd")), 
+            Convert.ToByte(DateTime.Now.ToString("HH")), 
+            Convert.ToByte(DateTime.Now.ToString("mm")), 
+            Convert.ToByte(DateTime.Now.ToString("ss")) };
             SendData(0x27, 0, bytes.ToArray());
             Pub.MachineJp.WaitReceive(0x27);
         }
@@ -807,7 +783,7 @@ namespace Recharge
         }
 
         /// <summary>
-        /// 清除收尘机数据
+        /// 清除手持机数据
         /// </summary>
         public void ClearShouchijiData()
         {
