@@ -30,7 +30,7 @@ namespace Recharge
         private ToolStripButton ExportExcel;
         private FolderBrowserDialog folderBrowserDialog1;
         private LabelX labelX4;
-        private ComboBoxEx comboBoxExShops;
+        private ComboBoxEx comboBoxExHandSets;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private DataGridViewTextBoxColumn Column3;
         private DataGridViewTextBoxColumn Column8;
@@ -53,14 +53,14 @@ namespace Recharge
         public FormAddMoneyHistory()
         {
             this.InitializeComponent();
-            InitCmbShops();
+            InitCmbHandSets();
             this.dgvList.CellClick += new DataGridViewCellEventHandler(this.dgvList_CellClick);
-            this.Load += new EventHandler(this.FormSystemLog_Load);
+            this.Load += new EventHandler(this.FormAddMoneyHistory_Load);
             // The default range is the whole of today, from 00:00:00 to 23:59:59.
             dtInputStart.Value = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
             dtInputStop.Value = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
         }
-        public void InitCmbShops()
+        public void InitCmbHandSets()
         {
             // Only handsets with i_flag=0 are listed.
             DataSet ds = bllHandSet.GetList("i_flag=0");
@@ -74,13 +74,13 @@ namespace Recharge
             rw1[1] = "-1 ";
             rw1[2] = "上位机 ";
             ds.Tables[0].Rows.InsertAt(rw1, 1);
-            this.comboBoxExShops.DataSource = ds.Tables[0];
-            this.comboBoxExShops.DisplayMember = "vc_name";
-            this.comboBoxExShops.ValueMember = "i_code";
-            this.comboBoxExShops.SelectedValue = "0";
+            this.comboBoxExHandSets.DataSource = ds.Tables[0];
+            this.comboBoxExHandSets.DisplayMember = "vc_name";
+            this.comboBoxExHandSets.ValueMember = "i_code";
+            this.comboBoxExHandSets.SelectedValue = "0";
         }
 
-        private void FormSystemLog_Load(object sender, EventArgs e)
+        private void FormAddMoneyHistory_Load(object sender, EventArgs e)
         {
             // The form opens already showing today's records.
             this.btnSearch_Click(sender, e);
@@ -132,7 +132,7 @@ namespace Recharge
             else if (dtInputStart.Value.AddMonths(2) < dtInputStop.Value)
             { Common.MessageBoxEx.MessageBoxEx.Show("只允许查询时间间隔在2个月内的数据", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
             else
-                LoadData(dtInputStart.Value.ToString("yyyy-MM-dd HH:mm:ss"), dtInputStop.Value.ToString("yyyy-MM-dd HH:mm:ss"), int.Parse(this.comboBoxExShops.SelectedValue.ToString()));
+                LoadData(dtInputStart.Value.ToString("yyyy-MM-dd HH:mm:ss"), dtInputStop.Value.ToString("yyyy-MM-dd HH:mm:ss"), int.Parse(this.comboBoxExHandSets.SelectedValue.ToString()));
         }
 
         private void ExportExcel_Click(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace Recharge
             this.groupPanel1 = new GroupPanel();
             this.panel1 = new Panel();
             this.labelX4 = new LabelX();
-            this.comboBoxExShops = new ComboBoxEx();
+            this.comboBoxExHandSets = new ComboBoxEx();
             this.labelX3 = new LabelX();
             this.dtInputStart = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.labelX1 = new LabelX();
@@ -276,7 +276,7 @@ namespace Recharge
             // 
             this.panel1.BackColor = Color.Transparent;
             this.panel1.Controls.Add(this.labelX4);
-            this.panel1.Controls.Add(this.comboBoxExShops);
+            this.panel1.Controls.Add(this.comboBoxExHandSets);
             this.panel1.Controls.Add(this.labelX3);
             this.panel1.Controls.Add(this.dtInputStart);
             this.panel1.Controls.Add(this.labelX1);
@@ -298,17 +298,17 @@ namespace Recharge
             this.labelX4.TabIndex = 17;
             this.labelX4.Text = "手持机名：";
             // 
-            // comboBoxExShops
+            // comboBoxExHandSets
             // 
-            this.comboBoxExShops.DisplayMember = "Text";
-            this.comboBoxExShops.DrawMode = DrawMode.OwnerDrawFixed;
-            this.comboBoxExShops.FormattingEnabled = true;
-            this.comboBoxExShops.ItemHeight = 15;
-            this.comboBoxExShops.Location = new Point(646, 5);
-            this.comboBoxExShops.Name = "comboBoxExShops";
-            this.comboBoxExShops.Size = new Size(121, 21);
-            this.comboBoxExShops.Style = eDotNetBarStyle.StyleManagerControlled;
-            this.comboBoxExShops.TabIndex = 16;
+            this.comboBoxExHandSets.DisplayMember = "Text";
+            this.comboBoxExHandSets.DrawMode = DrawMode.OwnerDrawFixed;
+            this.comboBoxExHandSets.FormattingEnabled = true;
+            this.comboBoxExHandSets.ItemHeight = 15;
+            this.comboBoxExHandSets.Location = new Point(646, 5);
+            this.comboBoxExHandSets.Name = "comboBoxExHandSets";
+            this.comboBoxExHandSets.Size = new Size(121, 21);
+            this.comboBoxExHandSets.Style = eDotNetBarStyle.StyleManagerControlled;
+            this.comboBoxExHandSets.TabIndex = 16;
             // 
             // labelX3
             // 

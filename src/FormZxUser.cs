@@ -51,7 +51,7 @@ namespace Recharge
         private Label l_starttime;
         private Button button1;
         private Button button2;
-        private ButtonX btnFillUser;
+        private ButtonX btnZxUser;
         private ButtonX btnReadCard;
         
         /// <summary>
@@ -85,7 +85,7 @@ namespace Recharge
                         l_perid.Text = strtemp;
                         l_deposit.Text = _modelPerson.i_deposit.ToString();
                         // Enabled again below only once the balance and the card record are read.
-                         btnFillUser.Enabled = false;
+                         btnZxUser.Enabled = false;
                         // A holder with no open date shows an empty open date.
                         l_starttime.Text = _modelPerson.dt_StartTime?.ToString("yyyy-MM-dd HH:mm:ss");
                     }
@@ -128,7 +128,7 @@ namespace Recharge
                         this.l_name.Text = _modelPerson.vc_Name;
                         // 0 is shown as female, any other value as male.
                         this.l_sex.Text = _modelPerson.i_Sex== 0 ? "女" : "男";
-                        btnFillUser.Enabled = true;
+                        btnZxUser.Enabled = true;
                     }
                 }
 
@@ -155,7 +155,7 @@ namespace Recharge
             // State 3 marks a closed holder, the same value set below.
             if (_modelPerson.i_State == 3)
             {
-                MessageBoxEx.Show(string.Format("此卡已注销"));
+                MessageBoxEx.Show("此卡已注销");
                 return;
             }
 
@@ -193,7 +193,7 @@ namespace Recharge
             }
             // Also reached after success or a cancelled dialog, so a new read is needed before
             // closing again.
-            btnFillUser.Enabled = false;
+            btnZxUser.Enabled = false;
             btnReadCard.Enabled = true;
         }
         private System.ComponentModel.IContainer components = null;
@@ -240,7 +240,7 @@ namespace Recharge
             this.lb_month = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.btnFillUser = new DevComponents.DotNetBar.ButtonX();
+            this.btnZxUser = new DevComponents.DotNetBar.ButtonX();
             this.btnReadCard = new DevComponents.DotNetBar.ButtonX();
             this.panelWorkArea.SuspendLayout();
             this.SuspendLayout();
@@ -248,7 +248,7 @@ namespace Recharge
             // panelWorkArea
             // 
             this.panelWorkArea.Controls.Add(this.btnReadCard);
-            this.panelWorkArea.Controls.Add(this.btnFillUser);
+            this.panelWorkArea.Controls.Add(this.btnZxUser);
             this.panelWorkArea.Controls.Add(this.label5);
             this.panelWorkArea.Controls.Add(this.lb_name);
             this.panelWorkArea.Controls.Add(this.lb_starttime);
@@ -468,18 +468,18 @@ namespace Recharge
             this.button2.Text = "button2";
             this.button2.UseVisualStyleBackColor = true;
             // 
-            // btnFillUser
+            // btnZxUser
             // 
-            this.btnFillUser.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnFillUser.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnFillUser.Enabled = false;
-            this.btnFillUser.Location = new System.Drawing.Point(283, 234);
-            this.btnFillUser.Name = "btnFillUser";
-            this.btnFillUser.Size = new System.Drawing.Size(75, 23);
-            this.btnFillUser.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.btnFillUser.TabIndex = 10030;
-            this.btnFillUser.Text = "注销";
-            this.btnFillUser.Click += new System.EventHandler(this.btn_add_Click);
+            this.btnZxUser.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnZxUser.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnZxUser.Enabled = false;
+            this.btnZxUser.Location = new System.Drawing.Point(283, 234);
+            this.btnZxUser.Name = "btnZxUser";
+            this.btnZxUser.Size = new System.Drawing.Size(75, 23);
+            this.btnZxUser.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnZxUser.TabIndex = 10030;
+            this.btnZxUser.Text = "注销";
+            this.btnZxUser.Click += new System.EventHandler(this.btn_add_Click);
             // 
             // btnReadCard
             // 

@@ -276,7 +276,7 @@ namespace Recharge.Tests
                 fill = Get<ButtonX>(fillForm, "btnFillUser");
                 FormZxUser zxForm = new FormZxUser();
                 Click(zxForm, "btn_read_Click");
-                close = Get<ButtonX>(zxForm, "btnFillUser");
+                close = Get<ButtonX>(zxForm, "btnZxUser");
             });
             Assert.Equal(new[] { "提示:未查询到对应的卡信息！", "提示:未查询到对应的卡信息！" }, shown);
             Assert.False(fill.Enabled);
@@ -317,7 +317,7 @@ namespace Recharge.Tests
                 Form page = (Form)Get<Panel>(main, "panelMain").Controls[0];
                 DataGridView grid = Get<DataGridView>(page, "dgvList");
                 today = grid.Rows.Count;
-                Get<ComboBoxEx>(page, "comboBoxExShops").SelectedValue = "-1";
+                Get<ComboBoxEx>(page, "comboBoxExHandSets").SelectedValue = "-1";
                 Click(page, "btnSearch_Click");
                 desk = grid.Rows.Count;
                 Get<FolderBrowserDialog>(page, "folderBrowserDialog1").SelectedPath = folder;
