@@ -128,7 +128,7 @@ namespace Recharge
                 Common.MessageBoxEx.MessageBoxEx.Show("人员编号已经存在！");
                 return;
             }
-            int intdate = 0;
+            int intmoney = 0;
             if (month == 0)
             {
                 DialogResult result1 = Common.MessageBoxEx.MessageBoxEx.Show("用户名:" + l_name.Text + "||非包月用户" + "||充值" + l_currentmoney.Text + "元||有效截止日期:" + _modelPerson.dt_StopTime.Value.ToString("yyyy年MM月dd日"), "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -144,7 +144,7 @@ namespace Recharge
                     }
                     // The balance label must hold a whole number, or int.Parse throws before
                     // anything is saved.
-                    intdate = int.Parse(l_currentmoney.Text);
+                    intmoney = int.Parse(l_currentmoney.Text);
                 }
             }
             if (month != 0)
@@ -161,7 +161,7 @@ namespace Recharge
                         return;
                     }
 
-                    intdate = int.Parse(l_currentmoney.Text);
+                    intmoney = int.Parse(l_currentmoney.Text);
                 }
             }
             // This changes the record loaded by the read, so the new row keeps every other field
@@ -186,7 +186,7 @@ namespace Recharge
            
             // The expiry goes to the card as eight digits, yyyyMMdd, and the balance goes as the
             // parsed whole number.
-            if (Pub.OperateCard.WriteCardgl(txtCardNo.Text.ToString(), _modelPerson.dt_StopTime.Value.ToString("yyyyMMdd"), intdate.ToString(), month, out error))
+            if (Pub.OperateCard.WriteCardgl(txtCardNo.Text, _modelPerson.dt_StopTime.Value.ToString("yyyyMMdd"), intmoney.ToString(), month, out error))
             {
                 _bllCard.Add(_modelCard);
                 Common.MessageBoxEx.MessageBoxEx.Show("写卡成功！");

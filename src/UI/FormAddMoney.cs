@@ -446,27 +446,27 @@ namespace Recharge.UI
         /// </summary>
         public void DrawString(PrintPageEventArgs e, List<string> list)
         {
-            int stardH = 0; int itemSize = 13;//标题字体大小
+            int height = 0; int itemSize = 13;//标题字体大小
 
 
             using (Font title = new System.Drawing.Font("Arial", itemSize, System.Drawing.FontStyle.Regular))
                 e.Graphics.DrawString(list[0], title, Brushes.Black, e.MarginBounds.X, e.MarginBounds.Y);
 
             int size = itemSize - 4;
-            using (Font F = new System.Drawing.Font("Arial", size, System.Drawing.FontStyle.Regular))
+            using (Font font = new System.Drawing.Font("Arial", size, System.Drawing.FontStyle.Regular))
             for (int i = 1; i < list.Count; i++)
             {
                 if (i == 1)
                 {
-                    stardH = itemSize;
+                    height = itemSize;
                 }
                 else
                 {
-                    stardH = size;
+                    height = size;
                 }
                 // Row i is placed at i × (height + 10) below the margin, with height 13 for row 1
                 // and 9 after: row 1 at 23, row 2 at 38, row 3 at 57.
-                e.Graphics.DrawString(list[i], F, Brushes.Black, e.MarginBounds.X, e.MarginBounds.Y + (i * (stardH + 10)));
+                e.Graphics.DrawString(list[i], font, Brushes.Black, e.MarginBounds.X, e.MarginBounds.Y + (i * (height + 10)));
             }
         }
         /// <summary>
