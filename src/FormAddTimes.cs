@@ -167,8 +167,8 @@ namespace Recharge
 
         private void l_oneaddmoney_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Lets through only digits, Enter (13) and Backspace (8).
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)13 && e.KeyChar != (char)8)
+            // Lets through only digits, Enter and Backspace.
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }

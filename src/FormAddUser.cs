@@ -87,8 +87,7 @@ namespace Recharge
             this.dt_stoptime.Value = System.DateTime.Now.AddMonths(3);
             // The next person number is the current maximum plus one. The box is read-only, so
             // this is the value that gets saved.
-            int j= _bllPerson.GetMaxPersonId()+1;
-            this.txt_perid.Text = j.ToString();
+            this.txt_perid.Text = (_bllPerson.GetMaxPersonId() + 1).ToString();
         }
 
 
@@ -127,12 +126,12 @@ namespace Recharge
                 _modelPerson.i_State = 0;
                 if (this.dt_start.Value.ToString("yyyy-MM-dd").Length != 0)
                 {
-                    _modelCard.dt_LastTime = new DateTime?(DateTime.Parse(this.dt_start.Value.ToString("yyyy-MM-dd")));
+                    _modelCard.dt_LastTime = DateTime.Parse(this.dt_start.Value.ToString("yyyy-MM-dd"));
                 }
-                _modelPerson.dt_StartTime = new DateTime?(DateTime.Now);
+                _modelPerson.dt_StartTime = DateTime.Now;
                 // Formatting to a date and parsing back drops the time of day, so the stop time is
                 // stored as midnight.
-                _modelPerson.dt_StopTime = new DateTime?(DateTime.Parse(this.dt_stoptime.Value.ToString("yyyy-MM-dd")));
+                _modelPerson.dt_StopTime = DateTime.Parse(this.dt_stoptime.Value.ToString("yyyy-MM-dd"));
                 #endregion
 
                 #region 设置卡片模型
@@ -148,8 +147,8 @@ namespace Recharge
                 _modelCard.i_Flag = 0;
                 _modelCard.i_LastMoney = 0;
                 _modelCard.vc_Code = txt_perid.Text;
-                _modelCard.dt_EditTime = new DateTime?(DateTime.Now);
-                _modelCard.dt_LastTime = new DateTime?(DateTime.Parse(this.dt_stoptime.Value.ToString("yyyy-MM-dd")));
+                _modelCard.dt_EditTime = DateTime.Now;
+                _modelCard.dt_LastTime = DateTime.Parse(this.dt_stoptime.Value.ToString("yyyy-MM-dd"));
                 _modelCard.ShouchiJiID = -1;
                 #endregion
                 // An amount is required unless the card type is 2.
@@ -257,8 +256,7 @@ namespace Recharge
 
                         // Refreshes the next person number so a second account can be opened
                         // without reopening the form.
-                        int k = _bllPerson.GetMaxPersonId() + 1;
-                        this.txt_perid.Text = k.ToString();
+                        this.txt_perid.Text = (_bllPerson.GetMaxPersonId() + 1).ToString();
                     }
                     else
                     {
@@ -451,7 +449,7 @@ namespace Recharge
             
             int fontsize = 13;
             using (Font title = new Font("Arial", fontsize, FontStyle.Regular))
-                e.Graphics.DrawString(list[0], title, Brushes.Black, ((float)(e.MarginBounds.X)), ((float)(e.MarginBounds.Y)));
+                e.Graphics.DrawString(list[0], title, Brushes.Black, e.MarginBounds.X, e.MarginBounds.Y);
             int fontsize1 = fontsize - 4;
             using (Font font = new Font("Arial", fontsize1, FontStyle.Regular))
             for (int i = 1; i < list.Count; i++)

@@ -42,10 +42,9 @@ namespace Recharge
                 List<m_Card> list = _bllCard.GetModelList("vc_code='" + (_modelPerson.vc_CardCode ?? "").Replace("'", "''") + "'");
                 if (list.Count > 0)
                     _month = list[0].i_Month;
-                bool flag = false;
                 // The card is written first, and the record is updated only if that write
                 // succeeds.
-                flag = Pub.OperateCard.WriteCardgl(_modelPerson.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out _error);
+                bool flag = Pub.OperateCard.WriteCardgl(_modelPerson.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out _error);
                 if (flag)
                 {
                     if (_bllPerson.Update(_modelPerson))
@@ -77,8 +76,8 @@ namespace Recharge
 
         private void l_oneaddmoney_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Allows digits, Enter (13) and Backspace (8).
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)13 && e.KeyChar != (char)8)
+            // Allows digits, Enter and Backspace.
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }

@@ -81,10 +81,9 @@ namespace Recharge
                     {
                         this._month = modelList[0].i_Month;
                     }
-                    bool flag = false;
                     // The card is written before the database. When the write fails, the person
                     // record is left untouched.
-                    flag = Pub.OperateCard.WriteCardgl(this._model.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out this._error);
+                    bool flag = Pub.OperateCard.WriteCardgl(this._model.vc_Code, DateTime.Now.ToString("yyyyMMdd"), "1", 5, out this._error);
                     if (flag)
                     {
                         if (this._bllPerson.Update(this._model))

@@ -73,9 +73,7 @@ namespace Recharge
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             string strMsg;
-            string strSource;
             Exception objException = e.ExceptionObject as Exception;
-            strSource = objException.Source;
 
             strMsg = string.Format("UnhandledExceptionEventHandler：{0}\n\r方法名称:{1}", objException.ToString(), objException.TargetSite.Name);
             WriteLog.AppendErrorLog(strMsg);
@@ -88,7 +86,6 @@ namespace Recharge
         static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             string strMsg;
-            string strSource = e.Exception.Source;
 
             strMsg = string.Format("Application_ThreadException：{0}\n\r方法名称:{1}", e.Exception.ToString(), e.Exception.TargetSite.Name);
             WriteLog.AppendErrorLog(strMsg);
